@@ -13,8 +13,8 @@ namespace ObteFen.OnSite.Persistence.Configurations.CentralisedNotification
       builder.HasKey(x => x.WidgetID);
 
       builder.HasDiscriminator<int>("WidgetType")
-        .HasValue<MyAlertsNotificationWidget.MyAlertsNotificationWidgetInfo>(1)
-        .HasValue<AlertNotificationWidget.AlertNotificationWidgetInfo>(0)
+        .HasValue<FenvoRix.OnSite.Domain.CentralisedNotification.MyAlertsNotificationWidget.MyAlertsNotificationWidgetInfo>(1)
+        .HasValue<FenvoRix.OnSite.Domain.CentralisedNotification.AlertNotificationWidget.AlertNotificationWidgetInfo>(0)
         .HasValue<GuidWidgetInfo>(-1);
 
       builder
@@ -24,7 +24,7 @@ namespace ObteFen.OnSite.Persistence.Configurations.CentralisedNotification
       builder.Property(x => x.RowIndex).IsRequired();
       builder.Property(x => x.Title)
         .HasMaxLength(255)
-        .HasDefaultValue("'Widget Title'");
+        .HasDefaultValue("Widget Title");
       builder.HasOne(x => x.User).WithMany(x=>x.NotificationWidgetInfos);
     }
   }
@@ -52,8 +52,8 @@ namespace ObteFen.OnSite.Persistence.Configurations.CentralisedNotification
 
       builder
         .HasDiscriminator<int>("ColumnType")
-        .HasValue<AlertNotificationWidget.AlertNotificationColumn>(0)
-        .HasValue<MyAlertsNotificationWidget.MyAlertsNotificationWidgetColumn>(1);
+        .HasValue<FenvoRix.OnSite.Domain.CentralisedNotification.AlertNotificationWidget.AlertNotificationColumn>(0)
+        .HasValue<FenvoRix.OnSite.Domain.CentralisedNotification.MyAlertsNotificationWidget.MyAlertsNotificationWidgetColumn>(1);
 
     }
   }

@@ -1,0 +1,6 @@
+namespace FenvoRix.OnSite.Domain.CentralisedNotification;
+
+public enum ColumnIndex
+{
+    Column0
+}

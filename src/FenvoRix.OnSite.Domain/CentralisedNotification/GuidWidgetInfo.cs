@@ -1,0 +1,5 @@
+namespace FenvoRix.OnSite.Domain.CentralisedNotification;
+
+public class GuidWidgetInfo : NotificationWidgetInfo
+{
+}

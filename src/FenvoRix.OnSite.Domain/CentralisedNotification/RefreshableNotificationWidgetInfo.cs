@@ -1,0 +1,6 @@
+namespace FenvoRix.OnSite.Domain.CentralisedNotification;
+
+public abstract class RefreshableNotificationWidgetInfo : NotificationWidgetInfo
+{
+    public int RefreshInterval { get; set; }
+}

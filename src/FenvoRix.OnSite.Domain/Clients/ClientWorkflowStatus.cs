@@ -1,0 +1,5 @@
+namespace FenvoRix.OnSite.Domain.Clients;
+
+public class ClientWorkflowStatus : WorkflowStatus
+{
+}

@@ -1,0 +1,5 @@
+namespace FenvoRix.OnSite.Domain.Enumerations;
+
+public enum ResponseState
+{
+}

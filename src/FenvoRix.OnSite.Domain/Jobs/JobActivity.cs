@@ -1,0 +1,6 @@
+namespace FenvoRix.OnSite.Domain.Jobs;
+
+public class JobActivity : JobChildActivity
+{
+    public virtual Job Job { get; set; }
+}

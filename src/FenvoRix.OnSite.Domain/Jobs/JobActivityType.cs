@@ -1,0 +1,8 @@
+namespace FenvoRix.OnSite.Domain.Jobs;
+
+public enum JobActivityType
+{
+    JobActivity,
+    Defect,
+    Variation
+}

@@ -1,0 +1,5 @@
+namespace FenvoRix.OnSite.Domain.Jobs;
+
+public class JobWorkflowStatus : WorkflowStatus
+{
+}

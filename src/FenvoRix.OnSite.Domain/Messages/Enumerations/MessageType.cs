@@ -1,0 +1,5 @@
+namespace FenvoRix.OnSite.Domain.Messages.Enumerations;
+
+public enum MessageType
+{
+}

@@ -1,0 +1,5 @@
+namespace FenvoRix.OnSite.Domain.People;
+
+public enum PreferredCommunicationGroup
+{
+}

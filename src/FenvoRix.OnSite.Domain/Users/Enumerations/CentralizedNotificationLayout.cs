@@ -1,0 +1,6 @@
+namespace FenvoRix.OnSite.Domain.Users.Enumerations;
+
+public enum CentralizedNotificationLayout
+{
+    List
+}
