@@ -26,11 +26,8 @@ namespace OnSite.Persistence.Tests
             database.Save(job);
 
             using var context = database.NewContext();
-            var storedByKind = context.Set<JobChildActivity>().ToList().ToDictionary(
-                activity => activity.GetType(),
-                activity => context.Database
-                    .SqlQuery<int>($"SELECT JobActivityType AS Value FROM JobActivity WHERE ActivityID = {activity.ActivityID}")
-                    .Single());
+            var storedByKind = context.Set<JobChildActivity>().ToList()
+                .ToDictionary(activity => activity.GetType(), activity => context.Entry(activity).Property<int>("JobActivityType").CurrentValue);
 
             Assert.Equal(new Dictionary<Type, int>
             {

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using FenvoRix.OnSite.Domain.Codes_and_Domains;
 using FenvoRix.OnSite.Domain.Jobs;
@@ -21,7 +20,7 @@ namespace OnSite.Persistence.Tests
             var service = Graphs.NewService();
             var job = Graphs.NewJob();
             job.ContractValueIncGST = 110000m;
-            var activity = new JobActivity { Service = service, Duration = 5, ForecastedStartDate = new DateTime(2026, 6, 1) };
+            var activity = new JobActivity { Service = service, Duration = 5 };
             job.JobActivities.Add(activity);
             var defect = new DefectActivity { Service = service, DefectDescription = "Cracked tile", DefectCategoryId = 3, IsBackCharged = true };
             defect.Locations.Add(new DefectActivityLocation { LocationId = 7 });

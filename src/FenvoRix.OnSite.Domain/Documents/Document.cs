@@ -11,7 +11,7 @@ public class Document
     public DateTime? FileLastWriteTimeUtcCache { get; set; }
     public DateTime FileLastAccessed { get; set; }
     public string FileLastAccessedBy { get; set; }
-    public bool AvailableOffline { get; set; }
+    public bool AvailableOffline { get; set; } = true;
     public int Version { get; set; }
     public DateTime? FileCreatedOn { get; set; }
     public DateTime AttachedOn { get; set; }
