@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using FenvoRix.OnSite.Domain.Jobs;
 using FenvoRix.OnSite.Domain.Jobs.DefectActivities;
 using FenvoRix.OnSite.Domain.Jobs.JobVariations;
@@ -26,8 +25,7 @@ namespace OnSite.Persistence.Tests
             database.Save(job);
 
             using var context = database.NewContext();
-            var storedByKind = context.Set<JobChildActivity>().ToList()
-                .ToDictionary(activity => activity.GetType(), activity => context.Entry(activity).Property<int>("JobActivityType").CurrentValue);
+            var storedByKind = TestDatabase.StoredKinds<JobChildActivity>(context, "JobActivityType");
 
             Assert.Equal(new Dictionary<Type, int>
             {

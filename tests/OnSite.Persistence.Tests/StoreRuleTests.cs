@@ -26,10 +26,8 @@ namespace OnSite.Persistence.Tests
             database.Save(user);
 
             using var context = database.NewContext();
-            var widgets = context.Set<NotificationWidgetInfo>().ToList()
-                .ToDictionary(widget => widget.GetType(), widget => context.Entry(widget).Property<int>("WidgetType").CurrentValue);
-            var columns = context.Set<WidgetColumn>().ToList()
-                .ToDictionary(column => column.GetType(), column => context.Entry(column).Property<int>("ColumnType").CurrentValue);
+            var widgets = TestDatabase.StoredKinds<NotificationWidgetInfo>(context, "WidgetType");
+            var columns = TestDatabase.StoredKinds<WidgetColumn>(context, "ColumnType");
 
             Assert.Equal(new Dictionary<Type, int>
             {

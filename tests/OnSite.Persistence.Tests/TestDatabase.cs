@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Microsoft.EntityFrameworkCore;
 using ObteFen.OnSite.Persistence;
 using OnSite.Stubs;
@@ -26,5 +29,9 @@ namespace OnSite.Persistence.Tests
             context.SaveChanges();
             return entity;
         }
+
+        public static Dictionary<Type, int> StoredKinds<T>(OnSiteContext context, string discriminator) where T : class
+            => context.Set<T>().ToList()
+                .ToDictionary(entity => entity.GetType(), entity => context.Entry(entity).Property<int>(discriminator).CurrentValue);
     }
 }
