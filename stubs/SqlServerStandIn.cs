@@ -1,6 +1,6 @@
 // Stand-in for SQL Server, which can't be had here: an open in-memory SQLite
-// connection, with SQL Server's getutcdate() added as a function, handed to
-// OnSiteContext as its options. Only the tests and the example use it.
+// connection, with SQL Server's getutcdate() and getdate() added as functions,
+// handed to OnSiteContext as its options. Only the tests and the example use it.
 using System;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
@@ -19,6 +19,7 @@ namespace OnSite.Stubs
             var connection = new SqliteConnection("Data Source=:memory:");
             connection.Open();
             connection.CreateFunction("getutcdate", () => DateTime.UtcNow);
+            connection.CreateFunction("getdate", () => DateTime.Now);
             return new DbContextOptionsBuilder<OnSiteContext>().UseSqlite(connection).Options;
         }
     }

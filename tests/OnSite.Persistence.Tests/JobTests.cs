@@ -63,6 +63,7 @@ namespace OnSite.Persistence.Tests
             Assert.Equal(("Ana", "Owner"), (loaded.PersonJobRelationships.Single().Person.FirstName, loaded.PersonJobRelationships.Single().RelationshipDescriptor));
             var request = context.Set<JobClientPortalDefectRequest>().Include(r => r.CreatedDefectActivity).Single();
             Assert.Equal((loaded.JobID, "Cracked tile", "ana@example.com"), (request.JobID, request.CreatedDefectActivity.DefectDescription, request.RequestedByEmail));
+            Assert.Equal("INTEGER", context.Model.FindEntityType(typeof(JobClientPortalDefectRequest)).FindProperty("JobID").GetColumnType());
         }
     }
 }

@@ -40,6 +40,7 @@ namespace OnSite.Persistence.Tests
         public void ValuesLeftUnsetTakeTheDatabaseDefaults()
         {
             var database = new TestDatabase();
+            var before = DateTime.Now;
             database.Save(new Document { DocumentPath = "plans.pdf", Description = "Plans", DocumentType = new DocumentType() });
             database.Save(new User { NotificationWidgetInfos = new List<NotificationWidgetInfo> { new MyAlertsNotificationWidgetInfo() } });
 
@@ -48,6 +49,7 @@ namespace OnSite.Persistence.Tests
             var widget = context.Set<RefreshableNotificationWidgetInfo>().Single();
 
             Assert.Equal((1, true, "System Generated", "System"), (document.Version, document.AvailableOffline, document.FileLastAccessedBy, document.AttachedBy));
+            Assert.True(document.FileLastAccessed >= before);
             Assert.Equal((60, ColumnIndex.Column0, "Widget Title"), (widget.RefreshInterval, widget.ColumnIndex, widget.Title));
         }
 

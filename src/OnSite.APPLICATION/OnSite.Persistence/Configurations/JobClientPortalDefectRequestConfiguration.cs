@@ -17,7 +17,7 @@ namespace ObteFen.Persistence.Configurations
             builder.HasKey(x => x.DefectRequestID);
             builder.Property(x => x.DefectRequestID).HasColumnName("DefectRequestID");
 
-            builder.Property(e => e.JobID).HasColumnType("JobID");
+            builder.Property(e => e.JobID).HasColumnName("JobID");
             builder.Property(e => e.DefectDescription).HasMaxLength(250);
             builder.Property(e => e.DefectDetail);
             builder.Property(e => e.DefectAction);

@@ -23,7 +23,7 @@ namespace ObteFen.OnSite.Persistence.Configurations.Documents
             
             builder.Property(e => e.FileLastWriteTimeUtcCache);
             
-            builder.Property(x => x.FileLastAccessed).IsRequired().HasDefaultValue(DateTime.Now);
+            builder.Property(x => x.FileLastAccessed).IsRequired().HasDefaultValueSql("getdate()");
                 
             builder.Property(x => x.FileLastAccessedBy)
                 .IsRequired().HasMaxLength(50).HasDefaultValue("System Generated");
