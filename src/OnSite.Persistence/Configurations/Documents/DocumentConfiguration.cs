@@ -1,7 +1,6 @@
 using FenvoRix.OnSite.Domain.Documents;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
-using System;
 
 namespace ObteFen.OnSite.Persistence.Configurations.Documents
 {
