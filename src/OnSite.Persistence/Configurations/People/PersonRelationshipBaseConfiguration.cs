@@ -19,7 +19,7 @@ namespace ObteFen.OnSite.Persistence.Configurations.People
             builder
                 .HasOne(x => x.Person)
                 .WithMany(GetPersonRelationshipCollectionExpression())
-                .HasForeignKey(x => (object)x.PersonID)
+                .HasForeignKey(x => x.PersonID)
                 .IsRequired(true);
         }
 
