@@ -15,7 +15,7 @@ namespace ObteFen.OnSite.Persistence.Configurations.Defects
       builder.Property(ia => ia.IsActive).IsRequired();
       builder.Property(ia => ia.IsDefaultNew).IsRequired();
       builder.Property(ia => ia.IsDefaultFromActivity).IsRequired();
-      builder.Property(ia => ia.Type).IsRequired().IsRequired();
+      builder.Property(ia => ia.Type).IsRequired();
       builder.Property(ia => ia.SynchronisedByGateway).IsRequired();
     }
   }
